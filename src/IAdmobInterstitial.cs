@@ -1,0 +1,7 @@
+namespace GymCalendar
+{
+    public interface IAdmobInterstitial
+    {
+        void Show(string adUnitId);
+    }
+}

@@ -1,0 +1,8 @@
+// Xamarin.Forms stand-in.
+namespace Xamarin.Forms
+{
+    public class ContentView : View
+    {
+        public View Content { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Xamarin.Forms stand-in.
+namespace Xamarin.Forms
+{
+    public class Editor : View
+    {
+        public string Text { get; set; }
+    }
+}

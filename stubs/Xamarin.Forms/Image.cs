@@ -1,0 +1,8 @@
+// Xamarin.Forms stand-in.
+namespace Xamarin.Forms
+{
+    public class Image : View
+    {
+        public string Source { get; set; }
+    }
+}

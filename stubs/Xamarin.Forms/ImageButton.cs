@@ -1,0 +1,8 @@
+// Xamarin.Forms stand-in.
+namespace Xamarin.Forms
+{
+    public class ImageButton : Button
+    {
+        public string Source { get; set; }
+    }
+}

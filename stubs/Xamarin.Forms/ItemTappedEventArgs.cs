@@ -1,0 +1,9 @@
+// Xamarin.Forms stand-in.
+using System;
+
+namespace Xamarin.Forms
+{
+    public class ItemTappedEventArgs : EventArgs
+    {
+    }
+}

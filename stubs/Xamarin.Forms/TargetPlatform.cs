@@ -1,0 +1,9 @@
+// Xamarin.Forms stand-in.
+namespace Xamarin.Forms
+{
+    public enum TargetPlatform
+    {
+        Other,
+        Android
+    }
+}

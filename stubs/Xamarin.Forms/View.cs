@@ -1,0 +1,8 @@
+// Xamarin.Forms stand-in.
+namespace Xamarin.Forms
+{
+    public class View : BindableObject
+    {
+        public bool IsVisible { get; set; } = true;
+    }
+}
