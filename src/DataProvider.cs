@@ -117,7 +117,7 @@ namespace GymCalendar
 
                     foreach (var item in dayItem.Items)
                     {
-                        this.ReplaceRow(new ItemDto { Name = item.Name, Date = dayItem.Date, Description = item.Description });
+                        this.InsertRow(new ItemDto { Name = item.Name, Date = dayItem.Date.ToUniversalTime(), Description = item.Description });
                     }
                 }
             }
