@@ -32,8 +32,7 @@ namespace GymCalendar
 
         public void CreateDataBase()
         {
-            var s = _connection.GetTableInfo("Items");
-            if (s.Count == 0)
+            if (_connection.GetTableInfo("Items").Count == 0)
                 _connection.CreateTable<ItemDto>();
         }
 
@@ -103,8 +102,7 @@ namespace GymCalendar
 
         public IEnumerable<ItemDto> GetItems()
         {
-            var asyncResult = _connection.Query<ItemDto>("select * from Items " + "ORDER BY Date");
-            return asyncResult;
+            return _connection.Query<ItemDto>("select * from Items " + "ORDER BY Date");
         }
 
 
@@ -185,21 +183,19 @@ namespace GymCalendar
 
             foreach (var item in itemsResult)
             {
+                var date = item.Date.ToLocalTime().Date;
+                if (!mapresult.ContainsKey(date.Year))
                 {
-                    var date = item.Date.ToLocalTime().Date;
-                    if (!mapresult.ContainsKey(date.Year))
-                    {
-                        mapresult[date.Year] = new Dictionary<DateTime, DayItem>();
-                    }
-
-                    var mapd = mapresult[date.Year];
-                    if (!mapd.ContainsKey(date))
-                    {
-                        mapd[date] = new DayItem { Date = item.Date.ToLocalTime() };
-                    }
-
-                    mapd[date].Items.Add(new Item(item) { Name = item.Name, Description = item.Description });
+                    mapresult[date.Year] = new Dictionary<DateTime, DayItem>();
                 }
+
+                var mapd = mapresult[date.Year];
+                if (!mapd.ContainsKey(date))
+                {
+                    mapd[date] = new DayItem { Date = item.Date.ToLocalTime() };
+                }
+
+                mapd[date].Items.Add(new Item(item) { Name = item.Name, Description = item.Description });
             }
 
             var result = new Dictionary<int, List<DayItem>>();
@@ -239,18 +235,16 @@ namespace GymCalendar
 
         public List<ItemDto> SelectItems(DateTime startDate, DateTime endDate)
         {
-            var asyncResult = _connection.Query<ItemDto>("select * from Items " +
+            return _connection.Query<ItemDto>("select * from Items " +
             "where Date >= ? AND Date < ? " + "ORDER BY Date", startDate.ToUniversalTime(), endDate.ToUniversalTime());
-            return asyncResult;
         }
 
         public List<ItemDto> SelectItems(int year)
         {
             var startDate = new DateTime(year, 1, 1);
             var endDate = startDate.AddYears(1);
-            var asyncResult = _connection.Query<ItemDto>("select * from Items " +
+            return _connection.Query<ItemDto>("select * from Items " +
             "where Date >= ? AND Date < ? " + "ORDER BY Date", startDate.ToUniversalTime(), endDate.ToUniversalTime());
-            return asyncResult;
         }
 
         public List<ItemDto> SelectItems(DateTime date)
@@ -288,8 +282,6 @@ namespace GymCalendar
 
             foreach (var itemDto in itemsResult)
             {
-                var dt = itemDto.Date.ToLocalTime().Date;
-
                 if (result == null)
                 {
                     result = new DayItem { Date = itemDto.Date.ToLocalTime() };

@@ -73,7 +73,7 @@ namespace GymCalendar
 
         public void UpdateData()
         {
-            Groups = DataProvider.Provider.GetDayItemsByYears().Select(o => new Group<DayItem>(o.Key.ToString(), o.Value)).Reverse().ToList(); ;
+            Groups = DataProvider.Provider.GetDayItemsByYears().Select(o => new Group<DayItem>(o.Key.ToString(), o.Value)).Reverse().ToList();
             OnPropertyChanged("Groups");
             calendarView.RefreshDate();
         }
