@@ -68,9 +68,9 @@ namespace GymCalendar
 
         public void AddItems(IEnumerable<ItemDto> items)
         {
-            foreach (ItemDto dayItem in items)
+            foreach (ItemDto item in items)
             {
-                this.ReplaceRow(dayItem);
+                this.ReplaceRow(item);
             }
         }
 
@@ -189,13 +189,13 @@ namespace GymCalendar
                     mapresult[date.Year] = new Dictionary<DateTime, DayItem>();
                 }
 
-                var mapd = mapresult[date.Year];
-                if (!mapd.ContainsKey(date))
+                var yearmap = mapresult[date.Year];
+                if (!yearmap.ContainsKey(date))
                 {
-                    mapd[date] = new DayItem { Date = item.Date.ToLocalTime() };
+                    yearmap[date] = new DayItem { Date = item.Date.ToLocalTime() };
                 }
 
-                mapd[date].Items.Add(new Item(item) { Name = item.Name, Description = item.Description });
+                yearmap[date].Items.Add(new Item(item) { Name = item.Name, Description = item.Description });
             }
 
             var result = new Dictionary<int, List<DayItem>>();
